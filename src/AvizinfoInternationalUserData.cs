@@ -1,0 +1,40 @@
+/*
+ * Seller profile whose lowercase snake_case property names match the JSON keys, so a deserializer
+ * can fill them directly. The locations property is typed as object, so its shape is left to
+ * whatever code reads it.
+ */
+namespace Obsalin
+{
+	public class AvizinfoInternationalUserData
+	{
+		public string about { get; set; }
+
+		public bool anonymous { get; set; }
+
+		public bool has_phone { get; set; }
+
+		public int id { get; set; }
+
+		public AvizinfoInternationalUserImages[] images { get; set; }
+
+		public bool is_banned { get; set; }
+
+		public bool is_business { get; set; }
+
+		public bool is_phone_visible { get; set; }
+
+		public string lang { get; set; }
+
+		public object locations { get; set; }
+
+		public string name { get; set; }
+
+		public bool name_provided { get; set; }
+
+		public string phone { get; set; }
+
+		public AvizinfoInternationalShowroomAddress showroom_address { get; set; }
+
+		public string verification_status { get; set; }
+	}
+}
