@@ -1,5 +1,4 @@
 using Sunny.UI;
-using Sunny.UI.Win32;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -91,6 +90,27 @@ namespace Obsalin
             }
         }
 
+        protected override bool CheckData()
+        {
+            var intervals = new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax };
+            var invalid = intervals.FirstOrDefault(box => !int.TryParse(box.Text, out _));
+            if (invalid != null)
+            {
+                invalid.Focus();
+                return false;
+            }
+            Session.Cfg.Username = Username.Text;
+            Session.Cfg.Password = Password.Text.EncryptRSA(Module1.SERT("\u0F6Fེཬཽཏ༯༭ེ༬དྷཷ\u0F48བྷཕ༯ཊ\u0F6Dཷགྷཕ", 1576800027));
+            Session.Cfg.IntervalListMin = int.Parse(IntervalListMin.Text);
+            Session.Cfg.IntervalListMax = int.Parse(IntervalListMax.Text);
+            Session.Cfg.IntervalNextPageMin = int.Parse(IntervalNextPageMin.Text);
+            Session.Cfg.IntervalNextPageMax = int.Parse(IntervalNextPageMax.Text);
+            Session.Cfg.IntervalDetailMin = int.Parse(IntervalDetailMin.Text);
+            Session.Cfg.IntervalDetailMax = int.Parse(IntervalDetailMax.Text);
+            Session.Cfg.FilterUrls = FilterUrls.Text;
+            return true;
+        }
+
         public void SetCfg(AppSettings cfg)
         {
             Username.Text = cfg.Username;
@@ -122,7 +142,7 @@ namespace Obsalin
             this.LblOptions.Text = current.Options;
             this.IsSaveOnlyHasPhone.Text = current.IsSaveOnlyHasPhone;
             this.LblInterval.Text = current.Interval;
-            this.LblIntervalList.Text = current.GetDetail;
+            this.LblIntervalList.Text = current.GetList;
             this.LblIntervalNextPage.Text = current.NextPage;
             this.LblIntervalDetail.Text = current.GetDetail;
             this.LblSecond1.Text = current.Seconds;

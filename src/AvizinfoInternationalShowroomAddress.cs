@@ -1,0 +1,9 @@
+/*
+ * The showroom address of a seller profile.
+ */
+namespace Obsalin
+{
+	public class AvizinfoInternationalShowroomAddress
+	{
+	}
+}

@@ -1,0 +1,9 @@
+/*
+ * One image of a seller profile, an item of its images array.
+ */
+namespace Obsalin
+{
+	public class AvizinfoInternationalUserImages
+	{
+	}
+}

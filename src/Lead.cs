@@ -1,0 +1,9 @@
+/*
+ * One collected lead; AppSession keeps the run's results as a list of them.
+ */
+namespace Obsalin
+{
+	public class Lead
+	{
+	}
+}
