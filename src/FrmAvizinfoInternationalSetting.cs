@@ -74,8 +74,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            var cfgReset = new AppSettings();
-            SetCfg(cfgReset);
+            SetCfg(new AppSettings());
         }
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
         {
