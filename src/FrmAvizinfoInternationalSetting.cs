@@ -131,7 +131,7 @@ namespace Obsalin
         }
         public void TranslateForm()
         {
-            CT current = Sunny.UI.BaseConfig<CT>.Current;
+            CT current = BaseConfig<CT>.Current;
             base.Text = current.Options;
             this.TabOptions.Text = current.Options;
             this.TabFilters.Text = current.Filters;
@@ -177,7 +177,7 @@ namespace Obsalin
             {
                 App.Debug(Module1.SERT("ﲎﲸﲩﲛﲴﲱﲩﲸﲯﲍﲵﲲﲳﲸﲔﲳﲴﲩﲴﲼﲱﳧﳽ", 648346845) + ex.Message, Module1.SERT("池汗汗汊汗", 1574399013));
             }
-            FilterPhoneInitialInfo.Text = filterInfo + "\r\n" + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = filterInfo + "\r\n" + BaseConfig<CT>.Current.PhoneInitial;
         }
 
         protected override void Dispose(bool disposing)
